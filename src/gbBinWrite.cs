@@ -87,9 +87,9 @@ namespace MiFare_Programming
 
         private void tBinData_TextChanged(object sender, EventArgs e)
         {
-            // 0x20 equals the MaxLength, so 32 hex digits make 16 bytes and a full box moves focus
-            // on. The last box has no such handler.
-            if (this.tBinData.Text.Length == 0x20)
+            // 32 is the MaxLength: 32 hex digits make 16 bytes, so a full box moves focus on.
+            // The last box has no such handler.
+            if (this.tBinData.Text.Length == 32)
             {
                 this.tBinData1.Focus();
             }
@@ -97,7 +97,7 @@ namespace MiFare_Programming
 
         private void tBinData1_TextChanged(object sender, EventArgs e)
         {
-            if (this.tBinData1.Text.Length == 0x20)
+            if (this.tBinData1.Text.Length == 32)
             {
                 this.tBinData2.Focus();
             }
@@ -165,99 +165,99 @@ namespace MiFare_Programming
             this.checkBox3 = new CheckBox();
             this.checkBox4 = new CheckBox();
             base.SuspendLayout();
-            this.bBinWrite.Location = new Point(0x1d, 0xae);
+            this.bBinWrite.Location = new Point(29, 174);
             this.bBinWrite.Name = "bBinWrite";
-            this.bBinWrite.Size = new Size(0x4b, 0x17);
+            this.bBinWrite.Size = new Size(75, 23);
             this.bBinWrite.TabIndex = 0;
             this.bBinWrite.Text = "确定";
             this.bBinWrite.UseVisualStyleBackColor = true;
             this.bBinWrite.Click += new EventHandler(this.bBinWrite_Click);
             this.button2.DialogResult = DialogResult.Cancel;
-            this.button2.Location = new Point(0xc9, 0xae);
+            this.button2.Location = new Point(201, 174);
             this.button2.Name = "button2";
-            this.button2.Size = new Size(0x4b, 0x17);
+            this.button2.Size = new Size(75, 23);
             this.button2.TabIndex = 1;
             this.button2.Text = "取消";
             this.button2.UseVisualStyleBackColor = true;
             this.label2.AutoSize = true;
-            this.label2.Location = new Point(0x114, 0x1c);
+            this.label2.Location = new Point(276, 28);
             this.label2.Name = "label2";
-            this.label2.Size = new Size(0x29, 12);
+            this.label2.Size = new Size(41, 12);
             this.label2.TabIndex = 3;
             this.label2.Text = "长度：";
-            this.tBinLen.Location = new Point(0x143, 0x19);
+            this.tBinLen.Location = new Point(323, 25);
             this.tBinLen.Name = "tBinLen";
-            this.tBinLen.Size = new Size(0x2a, 0x15);
+            this.tBinLen.Size = new Size(42, 21);
             this.tBinLen.TabIndex = 6;
             this.tBinLen.Text = "16";
             this.tBinData.Enabled = false;
-            this.tBinData.Location = new Point(0x81, 0x3d);
-            this.tBinData.MaxLength = 0x20;
+            this.tBinData.Location = new Point(129, 61);
+            this.tBinData.MaxLength = 32;
             this.tBinData.Name = "tBinData";
-            this.tBinData.Size = new Size(0xec, 0x15);
+            this.tBinData.Size = new Size(236, 21);
             this.tBinData.TabIndex = 7;
             this.tBinData.TextChanged += new EventHandler(this.tBinData_TextChanged);
             this.tBinData1.Enabled = false;
-            this.tBinData1.Location = new Point(0x81, 0x61);
-            this.tBinData1.MaxLength = 0x20;
+            this.tBinData1.Location = new Point(129, 97);
+            this.tBinData1.MaxLength = 32;
             this.tBinData1.Name = "tBinData1";
-            this.tBinData1.Size = new Size(0xec, 0x15);
+            this.tBinData1.Size = new Size(236, 21);
             this.tBinData1.TabIndex = 10;
             this.tBinData1.TextChanged += new EventHandler(this.tBinData1_TextChanged);
             this.tBinData2.Enabled = false;
-            this.tBinData2.Location = new Point(0x81, 0x88);
-            this.tBinData2.MaxLength = 0x20;
+            this.tBinData2.Location = new Point(129, 136);
+            this.tBinData2.MaxLength = 32;
             this.tBinData2.Name = "tBinData2";
-            this.tBinData2.Size = new Size(0xec, 0x15);
+            this.tBinData2.Size = new Size(236, 21);
             this.tBinData2.TabIndex = 11;
             this.label6.AutoSize = true;
-            this.label6.Location = new Point(0x1b, 0xd1);
+            this.label6.Location = new Point(27, 209);
             this.label6.Name = "label6";
-            this.label6.Size = new Size(0xfb, 12);
+            this.label6.Size = new Size(251, 12);
             this.label6.TabIndex = 12;
             this.label6.Text = "注意：第4块为密码区域，操作请到密码区域；";
             this.label1.AutoSize = true;
-            this.label1.Location = new Point(0x1b, 0xe3);
+            this.label1.Location = new Point(27, 227);
             this.label1.Name = "label1";
-            this.label1.Size = new Size(0x95, 12);
+            this.label1.Size = new Size(149, 12);
             this.label1.TabIndex = 13;
             this.label1.Text = "写入数据为十六进制与数字";
             this.checkBox1.AutoSize = true;
-            this.checkBox1.Location = new Point(0x1d, 0x18);
+            this.checkBox1.Location = new Point(29, 24);
             this.checkBox1.Name = "checkBox1";
-            this.checkBox1.Size = new Size(0x30, 0x10);
+            this.checkBox1.Size = new Size(48, 16);
             this.checkBox1.TabIndex = 14;
             this.checkBox1.Text = "全选";
             this.checkBox1.UseVisualStyleBackColor = true;
             this.checkBox1.CheckedChanged += new EventHandler(this.checkBox1_CheckedChanged);
             this.checkBox2.AutoSize = true;
-            this.checkBox2.Location = new Point(0x1d, 0x3f);
+            this.checkBox2.Location = new Point(29, 63);
             this.checkBox2.Name = "checkBox2";
-            this.checkBox2.Size = new Size(90, 0x10);
+            this.checkBox2.Size = new Size(90, 16);
             this.checkBox2.TabIndex = 15;
             this.checkBox2.Text = "扇区第1块：";
             this.checkBox2.UseVisualStyleBackColor = true;
             this.checkBox2.CheckedChanged += new EventHandler(this.checkBox2_CheckedChanged);
             this.checkBox3.AutoSize = true;
-            this.checkBox3.Location = new Point(0x1d, 0x63);
+            this.checkBox3.Location = new Point(29, 99);
             this.checkBox3.Name = "checkBox3";
-            this.checkBox3.Size = new Size(90, 0x10);
-            this.checkBox3.TabIndex = 0x10;
+            this.checkBox3.Size = new Size(90, 16);
+            this.checkBox3.TabIndex = 16;
             this.checkBox3.Text = "扇区第2块：";
             this.checkBox3.UseVisualStyleBackColor = true;
             this.checkBox3.CheckedChanged += new EventHandler(this.checkBox3_CheckedChanged);
             this.checkBox4.AutoSize = true;
-            this.checkBox4.Location = new Point(0x1d, 0x88);
+            this.checkBox4.Location = new Point(29, 136);
             this.checkBox4.Name = "checkBox4";
-            this.checkBox4.Size = new Size(90, 0x10);
-            this.checkBox4.TabIndex = 0x11;
+            this.checkBox4.Size = new Size(90, 16);
+            this.checkBox4.TabIndex = 17;
             this.checkBox4.Text = "扇区第3块：";
             this.checkBox4.UseVisualStyleBackColor = true;
             this.checkBox4.CheckedChanged += new EventHandler(this.checkBox4_CheckedChanged);
             base.AutoScaleDimensions = new SizeF(6f, 12f);
             base.AutoScaleMode = AutoScaleMode.Font;
             this.BackColor = Color.Silver;
-            base.ClientSize = new Size(0x17d, 0x100);
+            base.ClientSize = new Size(381, 256);
             base.Controls.Add(this.checkBox4);
             base.Controls.Add(this.checkBox3);
             base.Controls.Add(this.checkBox2);
