@@ -56,8 +56,7 @@ namespace MiFare_Programming {
         public CheckBox checkBox2;
 
         protected override void Dispose(bool disposing) {
-            // Disposes components only when disposing is true and components is not null.
-            if (!(!disposing ? true : components == null)) {
+            if (disposing && (components != null)) {
                 components.Dispose();
             }
             base.Dispose(disposing);
